@@ -28,10 +28,10 @@ namespace NamedPipeClient
             // Connect to the pipe or block until the pipe is available.
             var packAccess = PipeDirection.InOut;
             var packOption = PipeOptions.None;
-            var impersonalLevel = TokenImpersonationLevel.Impersonation;
+            var impersonalLevel = TokenImpersonationLevel.Identification;
 
-            // The "." server name means the local machine; Impersonation lets the server act under
-            // this user's identity.
+            // The "." server name means the local machine; Identification lets the server learn who
+            // this user is, but not act under this user's identity.
             NamedPipeClientStream pipeClient = new NamedPipeClientStream(".", "MyTestPipe", packAccess, packOption, impersonalLevel);
         
             lstLog.Items.Add("Connecting to server...\n");
