@@ -35,26 +35,32 @@ namespace NamedPipeClient
             NamedPipeClientStream pipeClient = new NamedPipeClientStream(".", "MyTestPipe", packAccess, packOption, impersonalLevel);
         
             lstLog.Items.Add("Connecting to server...\n");
-            // Connect has no timeout, so it waits on the UI thread until the server pipe exists.
-            pipeClient.Connect();
+            try
+            {
+                // Connect has no timeout, so it waits on the UI thread until the server pipe exists.
+                pipeClient.Connect();
   
-            StreamReadWriteToString StatemachineTest = new StreamReadWriteToString(pipeClient);
-            //As a first step client has to check what server is active this can be done by receiving clue key for aunthenticity of server
-            if (StatemachineTest.ReadString() == "StaticKey")
-            {
-                // The file name is written only after the greeting matches, so an unverified
-                // server never receives it.
-                StatemachineTest.WriteString(serverFileName);
-                string returnString = StatemachineTest.ReadString();
+                StreamReadWriteToString StatemachineTest = new StreamReadWriteToString(pipeClient);
+                //As a first step client has to check what server is active this can be done by receiving clue key for aunthenticity of server
+                if (StatemachineTest.ReadString() == "StaticKey")
+                {
+                    // The file name is written only after the greeting matches, so an unverified
+                    // server never receives it.
+                    StatemachineTest.WriteString(serverFileName);
+                    string returnString = StatemachineTest.ReadString();
 
-                lstLog.Items.Add(returnString);
+                    lstLog.Items.Add(returnString);
+                }
+                else
+                {
+                    lstLog.Items.Add("Server could not be verified.");
+                }
             }
-            else
+            finally
             {
-                lstLog.Items.Add("Server could not be verified.");
+                ///Close the stream for graceful close, also when a read or write throws
+                pipeClient.Close();
             }
-            ///Close the stream for graceful close
-            pipeClient.Close();
 
         }
 
