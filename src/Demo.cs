@@ -26,13 +26,9 @@ namespace NamedPipeClient
         private void SubmitToProcessUsingClient(string serverFileName)
         {
             // Connect to the pipe or block until the pipe is available.
-            var packAccess = PipeDirection.InOut;
-            var packOption = PipeOptions.None;
-            var impersonalLevel = TokenImpersonationLevel.Identification;
-
             // The "." server name means the local machine; Identification lets the server learn who
             // this user is, but not act under this user's identity.
-            NamedPipeClientStream pipeClient = new NamedPipeClientStream(".", "MyTestPipe", packAccess, packOption, impersonalLevel);
+            NamedPipeClientStream pipeClient = new NamedPipeClientStream(".", "MyTestPipe", PipeDirection.InOut, PipeOptions.None, TokenImpersonationLevel.Identification);
         
             lstLog.Items.Add("Connecting to server...\n");
             try
