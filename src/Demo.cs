@@ -36,14 +36,14 @@ namespace NamedPipeClient
                 // Connect has no timeout, so it waits on the UI thread until the server pipe exists.
                 pipeClient.Connect();
   
-                StreamReadWriteToString StatemachineTest = new StreamReadWriteToString(pipeClient);
+                StreamReadWriteToString stringStream = new StreamReadWriteToString(pipeClient);
                 //As a first step client has to check what server is active this can be done by receiving clue key for aunthenticity of server
-                if (StatemachineTest.ReadString() == "StaticKey")
+                if (stringStream.ReadString() == "StaticKey")
                 {
                     // The file name is written only after the greeting matches, so an unverified
                     // server never receives it.
-                    StatemachineTest.WriteString(serverFileName);
-                    string returnString = StatemachineTest.ReadString();
+                    stringStream.WriteString(serverFileName);
+                    string returnString = stringStream.ReadString();
 
                     lstLog.Items.Add(returnString);
                 }
