@@ -37,7 +37,7 @@ namespace NamedPipeClient
                 pipeClient.Connect();
   
                 StreamReadWriteToString stringStream = new StreamReadWriteToString(pipeClient);
-                //As a first step client has to check what server is active this can be done by receiving clue key for aunthenticity of server
+                //As a first step client has to check what server is active this can be done by receiving clue key for authenticity of server
                 if (stringStream.ReadString() == "StaticKey")
                 {
                     // The file name is written only after the greeting matches, so an unverified
@@ -54,7 +54,7 @@ namespace NamedPipeClient
             }
             finally
             {
-                ///Close the stream for graceful close, also when a read or write throws
+                // Close the stream for graceful close, also when a read or write throws
                 pipeClient.Close();
             }
 
